@@ -38,7 +38,7 @@ namespace PribeLix
         {
             // Going back is requested from XMain by message. This page then hides and closes
             // itself.
-            m_oXMain.PostMsg((UInt32)WindowsMessageID.WM_SHOW_YT_LOGINPAGE, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_YT_SHOW_INFO, 0, 0);
             this.Hide();
             Close();
         }
@@ -63,12 +63,12 @@ namespace PribeLix
         {
             // Cancel and Upload only post a message with zero parameters. This page stays open,
             // and closing it is left to whoever handles the message.
-            m_oXMain.PostMsg((UInt32)WindowsMessageID.WM_EXIT_YT_UPLOAD, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_YT_CANCEL_LOGIN, 0, 0);
         }
 
         private void YT_COPY_BTN_UPLOAD_Click(object sender, EventArgs e)
         {
-            m_oXMain.PostMsg((UInt32)WindowsMessageID.WM_SHOW_YT_UPLOAD_PROGRESSPAGE, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_YT_UPLOAD_FILES, 0, 0);
         }
     }
 }

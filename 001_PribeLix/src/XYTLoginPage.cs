@@ -34,7 +34,7 @@ namespace PribeLix
 
         private void YT_LOGIN_BTN_CANCEL_Click(object sender, EventArgs e)
         {
-            m_oXMain.PostMsg((UInt32)WindowsMessageID.WM_EXIT_YT_UPLOAD, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_YT_CANCEL_LOGIN, 0, 0);
         }
 
         private void YT_LOGIN_BTN_LOGIN_Click(object sender, EventArgs e)
@@ -43,7 +43,7 @@ namespace PribeLix
             // no data, so the values are read back through GetLoginInfo.
             if (!string.IsNullOrEmpty(YT_LOGIN_EDIT_EMAIL.Text) && !string.IsNullOrEmpty(YT_LOGIN_EDIT_PW.Text))
             {
-                m_oXMain.PostMsg((UInt32)WindowsMessageID.WM_YT_LOGIN_CONFIRM, 0, 0);
+                m_oXMain.PostMsg(DorviTecParam.COMMAND_YT_SIGNIN_LOGIN, 0, 0);
             }
             else
             {
@@ -74,7 +74,7 @@ namespace PribeLix
             {
                 if (!string.IsNullOrEmpty(YT_LOGIN_EDIT_EMAIL.Text) && !string.IsNullOrEmpty(YT_LOGIN_EDIT_PW.Text))
                 {
-                    m_oXMain.PostMsg((UInt32)WindowsMessageID.WM_YT_LOGIN_CONFIRM, 0, 0);
+                    m_oXMain.PostMsg(DorviTecParam.COMMAND_YT_SIGNIN_LOGIN, 0, 0);
                 }
                 else
                 {

@@ -1,13 +1,11 @@
 using System;
 using Facebook;
-using Facebook.Rest;
 using System.IO;
 using System.Net.Mime;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using System.Text;
-using Laboratory;
 
 namespace PribeLix
 {

@@ -105,7 +105,7 @@ namespace PribeLix
             base.DestroyHandle();
 
             m_oXMain.SetOnlyCloseXMW(false);
-            m_oXMain.PostMsg((int)XDef.WINS_MSG.MSG_DESTORY_YT_UPLOAD_STATE, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
         }
 
         private void YT_STATE_BTN_DONE_Click(object sender, EventArgs e)
@@ -138,7 +138,7 @@ namespace PribeLix
         {
             if (DialogResult.Yes == MessageBox.Show(m_oXMain.MAKESTR("WARN", "WARN_CANCEL_UPLOAD", "Are you sure to cancel the video uploading?"), "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
             {
-                m_oXMain.PostMsg((int)XDef.WINS_MSG.MSG_CANCEL_YT_UPLOAD, 0, 0);
+                m_oXMain.PostMsg(DorviTecParam.COMMAND_YT_UPLOAD_CANCEL, 0, 0);
             }
         }
     }

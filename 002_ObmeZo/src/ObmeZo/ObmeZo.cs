@@ -222,7 +222,7 @@ namespace ObmeZo
                     {
                         Application.MediaCenterEnvironment.Dialog("Current used card is not DorteRo TV Tuner Card, Plug-in will stop.", "Warning", DialogButtons.Cancel, 10, true);
                     }
-                    else if (ex.Message.Equals("MITERIA_E_SNAPSHOT"))
+                    else if (ex.Message.Equals("AVERGRAPH_E_SNAPSHOT"))
                     {
                         Application.MediaCenterEnvironment.Dialog("DorteRo Snapshot filter not found, Plug-in will stop.", "Warning", DialogButtons.Cancel, 10, true);
                     }
