@@ -24,9 +24,12 @@ namespace PribeLix
             FB_LOGIN_BROWSER.Navigate(loginUrl);
         }
 
+        /// <summary>
+        /// A WebBrowser cannot be disabled itself, so the page that holds it is.
+        /// </summary>
         public void SetWebBrowserEnable(bool bEnable)
         {
-            FB_LOGIN_BROWSER.Enabled = bEnable;
+            this.Enabled = bEnable;
         }
 
         private void FB_LOGIN_BROWSER_Navigated(object sender, WebBrowserNavigatedEventArgs e)

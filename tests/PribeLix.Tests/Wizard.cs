@@ -170,26 +170,22 @@ namespace PribeLix.Tests
         }
 
         /// <summary>
-        /// Answers the next modal dialog whose title is the given one, once it is up.
+        /// Answers Yes to the next message box, once it is up.
         /// </summary>
-        protected static void Answer(string title, Action<Form> answer)
+        protected static void ClickYes()
         {
             var timer = new System.Windows.Forms.Timer { Interval = 20 };
             timer.Tick += delegate
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible);
-                if (dialog != null)
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
                 {
                     timer.Stop();
-                    answer(dialog);
+                    box.DialogResult = DialogResult.Yes;
+                    box.Close();
                 }
             };
             timer.Start();
-        }
-
-        protected static void ClickYes()
-        {
-            Answer("", f => { f.DialogResult = DialogResult.Yes; f.Close(); });
         }
 
         /// <summary>
