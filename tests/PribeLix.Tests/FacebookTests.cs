@@ -51,13 +51,6 @@ namespace PribeLix.Tests
             Until(() => Terms != null);
         }
 
-        void Upload()
-        {
-            Get<CheckBox>(Terms, "FB_COPY_CHECK_AGREE").Checked = true;
-            Get<Button>(Terms, "FB_COPY_BTN_UPLOAD").PerformClick();
-            Until(() => State != null);
-        }
-
         string StateText
         {
             get { return Get<Label>(State, "FB_STATE_STATIC_UPLOAD").Text; }
@@ -139,13 +132,7 @@ namespace PribeLix.Tests
             Run(() =>
             {
                 ToTerms(holiday);
-                Button upload = Get<Button>(Terms, "FB_COPY_BTN_UPLOAD");
-                CheckBox agree = Get<CheckBox>(Terms, "FB_COPY_CHECK_AGREE");
-                Assert.False(upload.Enabled);
-                agree.Checked = true;
-                Assert.True(upload.Enabled);
-                agree.Checked = false;
-                Assert.False(upload.Enabled);
+                AssertUploadFollowsAgreement(Terms, "FB");
 
                 XFbUploadInfoPage first = Info;
                 Get<Button>(Terms, "FB_COPY_BTN_PREVIES").PerformClick();
@@ -162,7 +149,7 @@ namespace PribeLix.Tests
             {
                 ToTerms(holiday, party);
                 Held held = new Held();
-                Upload();
+                Upload(Terms, "FB", "m_oFbUploadStateDialog");
                 Assert.Equal("Upload 0/2 items to Facebook", StateText);
                 Assert.False(Window.Visible);
                 held.Release();
@@ -183,11 +170,8 @@ namespace PribeLix.Tests
             {
                 ToTerms(holiday);
                 Held held = new Held();
-                Upload();
-                ClickYes();
-                Raise(Get<Label>(State, "FB_STATE_STATIC_CANCEL"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                Pump();
-                held.Release();
+                Upload(Terms, "FB", "m_oFbUploadStateDialog");
+                CancelHeldUpload(State, "FB", held);
                 Until(() => StateText == "The upload was cancelled !");
                 Assert.False(File.Exists(Path.Combine(Server, "alice", "holiday.mp4")));
             });
@@ -201,7 +185,7 @@ namespace PribeLix.Tests
             {
                 ToTerms(files);
                 Held held = new Held();
-                Upload();
+                Upload(Terms, "FB", "m_oFbUploadStateDialog");
                 IList<UserState> started = Get<IList<UserState>>(Main, "m_listUploadState");
                 var done = new FacebookApiEventArgs(null, false, started.Single());
                 Main.OnFbDone(null, done);

@@ -189,6 +189,41 @@ namespace PribeLix.Tests
         }
 
         /// <summary>
+        /// The terms page of the service ("YT" or "FB") enables Upload only while it is agreed to.
+        /// </summary>
+        protected static void AssertUploadFollowsAgreement(Form terms, string service)
+        {
+            Button upload = Get<Button>(terms, service + "_COPY_BTN_UPLOAD");
+            CheckBox agree = Get<CheckBox>(terms, service + "_COPY_CHECK_AGREE");
+            Assert.False(upload.Enabled);
+            agree.Checked = true;
+            Assert.True(upload.Enabled);
+            agree.Checked = false;
+            Assert.False(upload.Enabled);
+        }
+
+        /// <summary>
+        /// Agrees to the terms and uploads, until XMain's status dialog (its field) is up.
+        /// </summary>
+        protected void Upload(Form terms, string service, string dialog)
+        {
+            Get<CheckBox>(terms, service + "_COPY_CHECK_AGREE").Checked = true;
+            Get<Button>(terms, service + "_COPY_BTN_UPLOAD").PerformClick();
+            Until(() => Get<Form>(Main, dialog) != null);
+        }
+
+        /// <summary>
+        /// Confirms the status dialog's Cancel while the upload is held, then lets the upload go on.
+        /// </summary>
+        protected static void CancelHeldUpload(Form state, string service, Held held)
+        {
+            ClickYes();
+            Raise(Get<Label>(state, service + "_STATE_STATIC_CANCEL"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Pump();
+            held.Release();
+        }
+
+        /// <summary>
         /// Holds what the upload stand-ins hand to the UI thread until it is released, as a slow
         /// upload would.
         /// </summary>

@@ -46,13 +46,6 @@ namespace PribeLix.Tests
             Until(() => Terms != null);
         }
 
-        void Upload()
-        {
-            Get<CheckBox>(Terms, "YT_COPY_CHECK_AGREE").Checked = true;
-            Get<Button>(Terms, "YT_COPY_BTN_UPLOAD").PerformClick();
-            Until(() => State != null);
-        }
-
         string StateText
         {
             get { return Get<Label>(State, "YT_STATE_STATIC_UPLOAD").Text; }
@@ -163,13 +156,7 @@ namespace PribeLix.Tests
             Run(() =>
             {
                 ToTerms(holiday);
-                Button upload = Get<Button>(Terms, "YT_COPY_BTN_UPLOAD");
-                CheckBox agree = Get<CheckBox>(Terms, "YT_COPY_CHECK_AGREE");
-                Assert.False(upload.Enabled);
-                agree.Checked = true;
-                Assert.True(upload.Enabled);
-                agree.Checked = false;
-                Assert.False(upload.Enabled);
+                AssertUploadFollowsAgreement(Terms, "YT");
 
                 XYTUploadInfoPage first = Info;
                 Get<Button>(Terms, "YT_COPY_BTN_PREVIES").PerformClick();
@@ -192,7 +179,7 @@ namespace PribeLix.Tests
             {
                 ToTerms(holiday, party);
                 Held held = new Held();
-                Upload();
+                Upload(Terms, "YT", "m_oYtUploadStateDialog");
                 Assert.Equal("Upload 0/2 items to YouTube", StateText);
                 held.Release();
                 Until(() => StateText == "Upload Files to YouTube Complete !");
@@ -216,11 +203,8 @@ namespace PribeLix.Tests
             {
                 ToTerms(holiday);
                 Held held = new Held();
-                Upload();
-                ClickYes();
-                Raise(Get<Label>(State, "YT_STATE_STATIC_CANCEL"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                Pump();
-                held.Release();
+                Upload(Terms, "YT", "m_oYtUploadStateDialog");
+                CancelHeldUpload(State, "YT", held);
                 Until(() => StateText == "The upload was cancelled !");
                 Assert.False(Directory.Exists(Path.Combine(Server, "alice")) && Directory.GetFiles(Path.Combine(Server, "alice")).Any());
             });
