@@ -26,7 +26,7 @@ internal class StubServer
     /// <summary>
     /// Starts the upload of source (a file path or a byte array) into "account/fileName" with the
     /// fields written beside it in "fileName.txt". Progress (percent, total bytes) is reported per
-    /// chunk and completion (error, cancelled) at the end, both on the caller's synchronization context.
+    /// new percent and completion (error, cancelled) at the end, both on the caller's synchronization context.
     /// </summary>
     public StubServer(string account, string fileName, object source, int chunkSize, IDictionary<string, object> fields,
         Action<int, long> progress, Action<Exception, bool> completed)
@@ -49,11 +49,13 @@ internal class StubServer
                 {
                     long total = from.Length;
                     byte[] chunk = new byte[chunkSize];
-                    int read;
+                    int read, reported = -1;
                     while (!cancelRequested && (read = from.Read(chunk, 0, chunk.Length)) > 0)
                     {
                         to.Write(chunk, 0, read);
-                        operation.Post(percent => progress((int)percent, total), (int)(to.Length * 100 / total));
+                        // Only a new percent is posted, so a fast copy leaves the caller's queue room to paint.
+                        if ((int)(to.Length * 100 / total) != reported)
+                            operation.Post(percent => progress((int)percent, total), reported = (int)(to.Length * 100 / total));
                     }
                 }
                 File.WriteAllLines(path + ".txt", fields.Select(f => f.Key + ": " + f.Value));

@@ -122,12 +122,14 @@ namespace PribeLix
             // 
             // FB_STATE_STATIC_PERCENT
             // 
+            this.FB_STATE_STATIC_PERCENT.AutoSize = true;
             this.FB_STATE_STATIC_PERCENT.Location = new Point(362, 68);
             this.FB_STATE_STATIC_PERCENT.Name = "FB_STATE_STATIC_PERCENT";
             this.FB_STATE_STATIC_PERCENT.Size = new Size(32, 13);
             // 
             // FB_STATE_STATIC_SIZE_MB
             // 
+            this.FB_STATE_STATIC_SIZE_MB.AutoSize = true;
             this.FB_STATE_STATIC_SIZE_MB.Location = new Point(35, 93);
             this.FB_STATE_STATIC_SIZE_MB.Name = "FB_STATE_STATIC_SIZE_MB";
             this.FB_STATE_STATIC_SIZE_MB.Size = new Size(200, 13);
@@ -143,6 +145,8 @@ namespace PribeLix
             // 
             // XFBUploadStateDialog
             // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.Gray;
             this.ClientSize = new Size(394, 122);
             this.ControlBox = false;
@@ -155,10 +159,13 @@ namespace PribeLix
             this.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.ForeColor = Color.WhiteSmoke;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximumSize = new Size(400, 150);
+            this.MinimumSize = new Size(400, 150);
             this.Name = "XFBUploadStateDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
