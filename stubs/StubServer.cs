@@ -54,8 +54,9 @@ internal class StubServer
                     {
                         to.Write(chunk, 0, read);
                         // Only a new percent is posted, so a fast copy leaves the caller's queue room to paint.
-                        if ((int)(to.Length * 100 / total) != reported)
-                            operation.Post(percent => progress((int)percent, total), reported = (int)(to.Length * 100 / total));
+                        int current = (int)(to.Length * 100 / total);
+                        if (current != reported)
+                            operation.Post(percent => progress((int)percent, total), reported = current);
                     }
                 }
                 File.WriteAllLines(path + ".txt", fields.Select(f => f.Key + ": " + f.Value));
