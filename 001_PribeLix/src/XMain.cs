@@ -238,12 +238,14 @@ namespace PribeLix
             if (Lang != null)
             {
                 LangPath = Convert.ToString(Lang.GetValue("LangPath"));
+                Lang.Close();
                 if (string.IsNullOrEmpty(LangPath))
                     return strDefault;
                 Lang = Registry.CurrentUser.OpenSubKey("SOFTWARE\\DorteRo TECHNOLOGIES, Inc.\\TorraZo_GE");
                 if (Lang != null)
                 {
                     LangName = Convert.ToString(Lang.GetValue("Language"));
+                    Lang.Close();
                     if (string.IsNullOrEmpty(LangPath))
                         return strDefault;
                     LangPath = LangPath + "\\" + LangName + ".lng";

@@ -1,7 +1,8 @@
 /* Stand-in for the tuner card's colour library ZenneLia.dll: one card with five picture
  * controls (0 brightness, 1 contrast, 2 hue, 3 saturation, 4 sharpness). Values are kept while
  * the process runs. ZENNELIA_ERROR makes CreateInstance answer that code (e.g. -103, -101),
- * ZENNELIA_NAME sets the device name, ZENNELIA_WINDOW the video window size (e.g. 1920x1200). */
+ * ZENNELIA_NAME sets the device name, ZENNELIA_WINDOW the video window size (e.g. 1920x1200),
+ * ZENNELIA_PIN the input pin routed to the output (any but 0 is no signal). */
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -78,6 +79,7 @@ int GetWindowSize(int *width, int *height)
 /* The tuner's one input is routed to the output, so the signal is on input pin 0. */
 int GetRoutePin(void *graph, int outputPin, int *inputPin)
 {
-    *inputPin = 0;
+    const char *e = getenv("ZENNELIA_PIN");
+    *inputPin = e ? atoi(e) : 0;
     return 0;
 }

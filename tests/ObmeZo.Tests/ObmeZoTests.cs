@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using Microsoft.MediaCenter;
 using Microsoft.MediaCenter.Hosting;
 using Microsoft.Win32;
@@ -55,6 +57,7 @@ namespace ObmeZo.Tests
             Environment.SetEnvironmentVariable("ZENNELIA_NAME", null);
             Environment.SetEnvironmentVariable("ZENNELIA_ERROR", null);
             Environment.SetEnvironmentVariable("ZENNELIA_WINDOW", null);
+            Environment.SetEnvironmentVariable("ZENNELIA_PIN", null);
             Remove(Registry.CurrentUser, Amp);
             Remove(Registry.CurrentUser, Video);
             Remove(Registry.LocalMachine, Ident);
@@ -250,7 +253,14 @@ namespace ObmeZo.Tests
             if (avampc)
                 new AVAmpc().Launch(host);
             else
+            {
+                // With no signal the unload does not wait for one.
+                Environment.SetEnvironmentVariable("ZENNELIA_PIN", "1");
+                Assert.True(Task.Run(() => new MyAddIn().Uninitialize()).Wait(5000));
+                Assert.Equal(10, Device(0));
+                Environment.SetEnvironmentVariable("ZENNELIA_PIN", null);
                 new MyAddIn().Uninitialize();
+            }
 
             Assert.Equal(new[] { 100, 100, 0, 128, 3 }, new[] { Device(0), Device(1), Device(2), Device(3), Device(4) });
         }
@@ -303,7 +313,8 @@ namespace ObmeZo.Tests
             Assert.True(closed);
         }
 
-        // Above version 5 the add-in closes only once its page was shown.
+        // Above version 5 the add-in closes only once its page was shown. The version reads the
+        // same where the decimal separator is a comma.
         [Theory]
         [InlineData(null, 5.0, true)]
         [InlineData("x", 5.0, true)]
@@ -314,11 +325,20 @@ namespace ObmeZo.Tests
                 Write(Registry.LocalMachine, Ident, "Ident", ident);
             typeof(MyAddIn).GetField("GoneToPage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             Environment.SetEnvironmentVariable("ZENNELIA_ERROR", "-103");
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Launch();
 
-            Launch();
-
-            Assert.Equal(version, MyAddIn.WMCVersion);
-            Assert.Equal(closes, closed);
+                Assert.Equal(version, MyAddIn.WMCVersion);
+                Assert.Equal(version, Application.WMCVersion);
+                Assert.Equal(closes, closed);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

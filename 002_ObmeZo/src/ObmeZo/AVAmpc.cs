@@ -31,9 +31,10 @@ namespace ObmeZo
         }
         /// <summary>
         /// Polls getRoutePin(0) once per second until it returns 0 or the module is uninitialized.
-        /// Then it applies five saved values from the current user's registry.
+        /// Then it applies five saved values from the current user's registry. With bWait false it
+        /// returns at once when there is no signal.
         /// </summary>
-        public static void LoadColorSettings()
+        public static void LoadColorSettings(bool bWait = true)
         {
             try
             {
@@ -44,6 +45,8 @@ namespace ObmeZo
                 {
                     if (lNoSignalCheck == 0)
                         break;
+                    if (!bWait)
+                        return;
                     try
                     {
                         System.Threading.Thread.Sleep(1000);

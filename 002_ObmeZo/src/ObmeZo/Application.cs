@@ -98,16 +98,17 @@ namespace ObmeZo
         {
             get
             {
-                RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Media Center", true);
+                RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Media Center");
                 if (registryKey != null)
                 {
                     object objIdentValue = registryKey.GetValue("Ident");
+                    registryKey.Close();
                     if (objIdentValue != null)
                     {
                         double dIdentValue = 5.0;
                         try
                         {
-                            dIdentValue = double.Parse(objIdentValue.ToString());
+                            dIdentValue = double.Parse(objIdentValue.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         catch
                         {

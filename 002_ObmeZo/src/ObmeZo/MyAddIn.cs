@@ -21,11 +21,13 @@ namespace ObmeZo
         {
         }
         /// <summary>
-        /// On unload, reapplies the saved colour settings for the current device.
+        /// On unload, detaches the power handler and reapplies the saved colour settings for the
+        /// current device. With no signal it does not wait for one.
         /// </summary>
         public void Uninitialize()
         {
-            AVAmpc.LoadColorSettings();
+            Microsoft.Win32.SystemEvents.PowerModeChanged -= new PowerModeChangedEventHandler(SystemEvents_PowerModeChanged);
+            AVAmpc.LoadColorSettings(false);
         }
         /// <summary>
         /// Set only after the page was shown. On Media Center versions above 5, exitPlugIn closes
@@ -141,6 +143,7 @@ namespace ObmeZo
                             if (registryKey != null)
                             {
                                 Object objtvChannel = registryKey.GetValue("_tvChannel");
+                                registryKey.Close();
                                 if (objtvChannel != null)
                                 {
                                     int.TryParse(objtvChannel.ToString(), out dwSourceID);
@@ -198,23 +201,24 @@ namespace ObmeZo
             }
         }
         /// <summary>
-        /// Parses the Media Center Ident value with the current culture. Falls back to 5.0 when the
+        /// Parses the Media Center Ident value with the invariant culture. Falls back to 5.0 when the
         /// key or value is missing or the value does not parse.
         /// </summary>
         public static double WMCVersion
         {
             get
             {
-                RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Media Center", true);
+                RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Media Center");
                 if (registryKey != null)
                 {
                     object objIdentValue = registryKey.GetValue("Ident");
+                    registryKey.Close();
                     if (objIdentValue != null)
                     {
                         double dIdentValue = 5.0;
                         try
                         {
-                            dIdentValue = double.Parse(objIdentValue.ToString());
+                            dIdentValue = double.Parse(objIdentValue.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         catch
                         {

@@ -64,6 +64,7 @@ namespace ObmeZo
                 // later. Each further change pushes the deadline out.
                 showChangedTime = DateTime.Now.AddMilliseconds(1500);
                 ui_timer.Interval = 500;
+                ui_timer.Tick -= new EventHandler(UiTimerEventHandler);
                 ui_timer.Tick += new EventHandler(UiTimerEventHandler);
                 ui_timer.Start();
             }
@@ -160,12 +161,13 @@ namespace ObmeZo
             {
                 // Invalid types are ignored, so the selection stays on a usable type. Values
                 // outside 0..4 throw IndexOutOfRangeException. This writes _CurValue directly, so
-                // no change event fires and the status timer does not start.
+                // the status timer does not start; only the change event fires.
                 if (colorRange[value].isValid)
                 {
                     gnVideoColorType = value;
                     // The apostrophe is the display unit, e.g. 128 becomes "128'".
                     _CurValue = colorRange[value].current + "'";
+                    FirePropertyChanged("CurValue");
                 }
             }
         }

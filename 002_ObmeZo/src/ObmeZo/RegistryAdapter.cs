@@ -10,21 +10,20 @@ namespace ObmeZo
         }
         /// <summary>
         /// Returns an empty string, never null, when the key or value is missing or any read fails.
-        /// A missing value makes ToString throw, and the catch turns that into "". The key is
-        /// opened for writing.
+        /// The key is opened for reading only.
         /// </summary>
         public static string Read(RegistryKey rootCategory, string path, string keyName)//read registry
         {
             String value = "";
             try
             {
-                RegistryKey registryKey = rootCategory.OpenSubKey(path, true);
+                RegistryKey registryKey = rootCategory.OpenSubKey(path);
                 if (registryKey == null)
                 {
                     return "";
                 }
 
-                value = registryKey.GetValue(keyName).ToString();
+                value = registryKey.GetValue(keyName, "").ToString();
                 registryKey.Close();
             }
             catch (Exception)
@@ -46,10 +45,10 @@ namespace ObmeZo
         {
             try
             {
-                RegistryKey registryKey = rootCategory.CreateSubKey(path);
-
-                registryKey.SetValue(keyName, value);
-                registryKey.Close();
+                using (RegistryKey registryKey = rootCategory.CreateSubKey(path))
+                {
+                    registryKey.SetValue(keyName, value);
+                }
             }
             catch (Exception e)
             {

@@ -14,7 +14,7 @@ namespace DorteRo.SystemTool
             String strProductVrsn = null;
             System.Reflection.Assembly assm = System.Reflection.Assembly.GetExecutingAssembly();
             FileVersionInfo ApVrsnInfo = FileVersionInfo.GetVersionInfo(assm.Location);
-            strProductVrsn = ApVrsnInfo.FileVersion.ToString();
+            strProductVrsn = ApVrsnInfo.FileVersion;
             return strProductVrsn;
         }
 
@@ -26,7 +26,7 @@ namespace DorteRo.SystemTool
             String strProductVrsn = null;
 
             FileVersionInfo ApVrsnInfo = FileVersionInfo.GetVersionInfo(filePath);
-            strProductVrsn = ApVrsnInfo.FileVersion.ToString();
+            strProductVrsn = ApVrsnInfo.FileVersion;
             return strProductVrsn;
         }
     }
