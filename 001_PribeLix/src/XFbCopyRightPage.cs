@@ -7,11 +7,11 @@ namespace PribeLix
     public class XFbCopyRightPage : Form
     {
         /// <summary>
-        /// 1130 is not used by this page.
+        /// COMMAND_FB_SHOW_COPY_RIGHT, which opens this page, is not posted by it.
         /// </summary>
-        private const int WM_FB_COPYRIGHT_CANCEL = 1128;
-        private const int WM_FB_COPYRIGHT_PREVIOUS = 1129;
-        private const int WM_FB_COPYRIGHT_UPLOAD = 1131;
+        private const int WM_FB_COPYRIGHT_CANCEL = DorviTecParam.COMMAND_XMW_CLOSE;
+        private const int WM_FB_COPYRIGHT_PREVIOUS = DorviTecParam.COMMAND_FB_SHOW_INFO;
+        private const int WM_FB_COPYRIGHT_UPLOAD = DorviTecParam.COMMAND_FB_UPLOAD_FILES;
 
         private System.ComponentModel.IContainer components = null;
         private Button FB_COPY_BTN_UPLOAD;

@@ -140,18 +140,18 @@ namespace PribeLix
                 {
                     m_oXMain.SetFbUploadElement(i);
                 }
-                m_oXMain.PostMsg(1130, 0, 0);
+                m_oXMain.PostMsg(DorviTecParam.COMMAND_FB_SHOW_COPY_RIGHT, 0, 0);
                 this.Hide();
                 this.Close();
             }
         }
         private void FB_INFO_BTN_CANCEL_Click(object sender, EventArgs e)
         {
-            m_oXMain.PostMsg(1128, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
         }
         private void FB_INFO_STATIC_LOGOUT_Click(object sender, EventArgs e)
         {
-            m_oXMain.PostMsg(1126, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_XMW_FB_LOGOUT, 0, 0);
         }
 
 
@@ -167,7 +167,7 @@ namespace PribeLix
 
         public void ShowAboutMe()
         {
-            m_oXMain.PostMsg(1133, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_FB_LOAD_PIC_ME, 0, 0);
         }
 
         private void XFbUploadInfoPage_Shown(object sender, EventArgs e)

@@ -31,28 +31,6 @@ namespace PribeLix
         /// </summary>
         private const int INTERNET_OPTION_END_BROWSER_SESSION = 42;
         /// <summary>
-        /// Private message numbers. All are above WM_USER (1024), so they cannot collide with
-        /// system messages. Child pages post them to this hidden form to drive the upload wizard.
-        /// </summary>
-        private const int RALNOLIO_FB_RELOGIN = 1124;
-        private const int RALNOLIO_YT_LOGIN = 1125;
-        private const int RALNOLIO_FB_LOGIN = 1126;
-        private const int RALNOLIO_CLOSE = 1128;
-        private const int RALNOLIO_FB_UPLOAD_INFO = 1129;
-        private const int RALNOLIO_FB_UPLOAD_COPYRIGHT = 1130;
-        private const int RALNOLIO_FB_UPLOAD = 1131;
-        private const int RALNOLIO_FB_UPLOAD_FINISH = 1132;
-        private const int RALNOLIO_FB_WINDOWCHANGE = 1133;
-        private const int RALNOLIO_YT_LOGIN_BACK = 1134;
-        private const int RALNOLIO_YT_ENTER = 1135;
-        private const int RALNOLIO_YT_INFO = 1136;
-        private const int RALNOLIO_YT_COPYRIGHT = 1137;
-        private const int RALNOLIO_YT_UPLOAD = 1138;
-        private const int RALNOLIO_FB_UPLOAD_CANCEL2 = 1139;
-        private const int RALNOLIO_YT_UPLOAD_CANCEL = 1140;
-        private const int RALNOLIO_FB_UPLOAD_CANCEL = 1141;
-        private const int RALNOLIO_NAVIGATED_FB = 1224;
-        /// <summary>
         /// Chunk size handed to the ResumableUploader constructor.
         /// </summary>
         private const int YT_FRAGMENT_SIZE = 25;
@@ -287,10 +265,10 @@ namespace PribeLix
                         this.m_oYtUploadStateDialog.StepProgress(100, m_listUploadState.Count(), state.FileSize);
                     }
                     // Files are uploaded strictly one after another. Each completion posts
-                    // RALNOLIO_YT_UPLOAD for the next queued element until the queue is empty.
+                    // COMMAND_YT_UPLOAD_FILES for the next queued element until the queue is empty.
                     if(m_listYtVideoUpload.Count() > 0)
                     {
-                        PostMsg(RALNOLIO_YT_UPLOAD, 0, 0);
+                        PostMsg(DorviTecParam.COMMAND_YT_UPLOAD_FILES, 0, 0);
                     }
                     else 
                     {
@@ -313,7 +291,7 @@ namespace PribeLix
                 {
                     // After a cancel the remaining queue is dropped and no further uploads start.
                     m_listFbVideoUpload.Clear();
-                    this.PostMsg(RALNOLIO_FB_UPLOAD_CANCEL, 0, 0);
+                    this.PostMsg(DorviTecParam.COMMAND_FB_SHOW_CANCEL_MSG, 0, 0);
                     return;
                 }
                 else
@@ -338,12 +316,12 @@ namespace PribeLix
                     // begins after this callback has returned.
                     if (m_listFbVideoUpload.Count() > 0)
                     {
-                        this.PostMsg(RALNOLIO_FB_UPLOAD, 0, 0);
+                        this.PostMsg(DorviTecParam.COMMAND_FB_UPLOAD_FILES, 0, 0);
                     }
                     else
                     {
                         System.Media.SystemSounds.Beep.Play();
-                        this.PostMsg(RALNOLIO_FB_UPLOAD_FINISH, 0, 0);
+                        this.PostMsg(DorviTecParam.COMMAND_FB_UPLOAD_DONE, 0, 0);
                     }
                 }
             }
@@ -381,7 +359,7 @@ namespace PribeLix
         {
             switch (m.Msg)
             {
-                case RALNOLIO_CLOSE:
+                case DorviTecParam.COMMAND_XMW_CLOSE:
                     // A full close deletes the temporary copies made for YouTube and exits the
                     // application. Copies that cannot be deleted are skipped. In close-only mode
                     // just the main window goes away and uploads continue.
@@ -408,7 +386,7 @@ namespace PribeLix
                             m_oMainWindow.Close();
                     }
                     break;
-                case RALNOLIO_FB_LOGIN:
+                case DorviTecParam.COMMAND_XMW_FB_LOGOUT:
                     m_oFbLoginPage = new XFbLoginPage(this);
                     m_oFbLoginPage.TopLevel = false;
                     m_oFbLoginPage.Dock = DockStyle.Fill;
@@ -454,7 +432,7 @@ namespace PribeLix
                     
                     var parameters1 = new Dictionary<string, object>();
                     // With "token" the access token comes back in the redirect URL.
-                    // RALNOLIO_NAVIGATED_FB then reads it with FacebookOAuthResult.TryParse.
+                    // WM_FB_LOGIN_NAVIGATED then reads it with FacebookOAuthResult.TryParse.
                     parameters1["response_type"] = "token";
                     parameters1["display"] = "popup";
                     var scope = new[] {"user_about_me", "publish_stream" };
@@ -462,7 +440,7 @@ namespace PribeLix
                     m_oFbLoginPage.ShowFbLoginPage(loginUrl1);
 
                     break;
-                case RALNOLIO_FB_RELOGIN:
+                case DorviTecParam.COMMAND_XMW_FB_LOGIN:
 
                     this.m_oMainWindow.YT_LINK_BG.Hide();
                     this.m_oMainWindow.FB_LINK_BG.Show();
@@ -484,7 +462,7 @@ namespace PribeLix
                     var loginUrl = FacebookOAuthClient.GetLoginUrl(FB_API_KEY, null, scopef, parameters);
                     m_oFbLoginPage.ShowFbLoginPage(loginUrl);
                     break;
-                case RALNOLIO_NAVIGATED_FB:
+                case DorviTecParam.WM_FB_LOGIN_NAVIGATED:
                     {
                         FacebookOAuthResult oauthResult;
                         // TryParse succeeds only for the OAuth redirect URL. Every other page the
@@ -495,10 +473,10 @@ namespace PribeLix
                             if (m_resultFbOAuth.IsSuccess)
                             {
                                 m_oFbLoginPage.SetWebBrowserEnable(false);
-                                // SendMessage runs the RALNOLIO_FB_UPLOAD_INFO case to completion
+                                // SendMessage runs the COMMAND_FB_SHOW_INFO case to completion
                                 // before returning, so the info page exists before m_fbClient is
                                 // created.
-                                SendMessage(this.Handle.ToInt32(), RALNOLIO_FB_UPLOAD_INFO, 0, 0);
+                                SendMessage(this.Handle.ToInt32(), DorviTecParam.COMMAND_FB_SHOW_INFO, 0, 0);
                                 m_fbClient = new FacebookClient(m_resultFbOAuth.AccessToken);
                             }
                             else
@@ -507,7 +485,7 @@ namespace PribeLix
                                 // closes the login page and then the main window.
                                 m_oFbLoginPage.SetWebBrowserEnable(false);
                                 m_oFbLoginPage.Close();
-                                PostMessage(this.Handle.ToInt32(), RALNOLIO_CLOSE, 0, 0);
+                                PostMessage(this.Handle.ToInt32(), DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
                             }
                             
                         }
@@ -522,7 +500,7 @@ namespace PribeLix
                                 -1 != m_eventWebNavigated.Url.AbsoluteUri.IndexOf("/dialog/report.application"))
                             {
                                 UninitialFacebookUtil();
-                                PostMsg(RALNOLIO_FB_RELOGIN, 0, 0);
+                                PostMsg(DorviTecParam.COMMAND_XMW_FB_LOGIN, 0, 0);
                             }
                             // Any earlier token is dropped while the browser is not on the OAuth
                             // redirect.
@@ -530,7 +508,7 @@ namespace PribeLix
                         }
                     } 
                     break;
-               case RALNOLIO_FB_UPLOAD_INFO:
+               case DorviTecParam.COMMAND_FB_SHOW_INFO:
                     m_oFbUploadInfoPage = new XFbUploadInfoPage(this);
                     m_oFbUploadInfoPage.TopLevel = false;
                     m_oFbUploadInfoPage.Dock = DockStyle.Fill;
@@ -546,7 +524,7 @@ namespace PribeLix
                     }
                     m_listFbVideoUpload.Clear();
                     break;
-                case RALNOLIO_FB_UPLOAD_COPYRIGHT:
+                case DorviTecParam.COMMAND_FB_SHOW_COPY_RIGHT:
                     m_oFbCopyRightPage = new XFbCopyRightPage(this);
                     m_oFbCopyRightPage.TopLevel = false;
                     m_oFbCopyRightPage.Dock = DockStyle.Fill;
@@ -554,14 +532,14 @@ namespace PribeLix
                     m_oMainWindow.XMW_PANEL_VIEW.Controls.Add(m_oFbCopyRightPage);
                     m_oFbCopyRightPage.Show();
                     break;
-                case RALNOLIO_FB_UPLOAD:
+                case DorviTecParam.COMMAND_FB_UPLOAD_FILES:
                     if (m_oFbUploadStateDialog == null)
                     {
-                        // On the first upload the main window is closed through RALNOLIO_CLOSE in
+                        // On the first upload the main window is closed through COMMAND_XMW_CLOSE in
                         // close-only mode, so the process keeps running with the state dialog. The
                         // close is posted, so it runs after this case has finished.
                         SetOnlyCloseXMW(true);
-                        PostMessage(this.Handle.ToInt32(), RALNOLIO_CLOSE, 0, 0);
+                        PostMessage(this.Handle.ToInt32(), DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
                         // The file count is read before the first element is removed, so the
                         // dialog sees the full batch size.
                         int num = m_listFbVideoUpload.Count();
@@ -598,13 +576,13 @@ namespace PribeLix
                         {
                             // Any failure while starting the post is turned into a cancel of the
                             // client's pending operation.
-                            this.PostMsg(RALNOLIO_FB_UPLOAD_CANCEL2, 0, 0);
+                            this.PostMsg(DorviTecParam.COMMAND_FB_UPLOAD_CANCEL, 0, 0);
                         }
                         
                     }
                     
                     break;
-                case RALNOLIO_FB_WINDOWCHANGE:
+                case DorviTecParam.COMMAND_FB_LOAD_PIC_ME:
                     try
                     {
                         IDictionary<string, object> result3 = (IDictionary<string, object>)m_fbClient.Get("/me");
@@ -617,15 +595,15 @@ namespace PribeLix
                         MessageBox.Show(ex.Message);
                     }
                     break;
-                case RALNOLIO_FB_UPLOAD_FINISH:
+                case DorviTecParam.COMMAND_FB_UPLOAD_DONE:
                     if (m_oFbUploadStateDialog != null)
                         m_oFbUploadStateDialog.UploadFinish();
                     break;
-                case RALNOLIO_FB_UPLOAD_CANCEL:
+                case DorviTecParam.COMMAND_FB_SHOW_CANCEL_MSG:
                     if (m_oFbUploadStateDialog != null)
                         m_oFbUploadStateDialog.UploadCancelled();
                     break;
-                case RALNOLIO_FB_UPLOAD_CANCEL2:
+                case DorviTecParam.COMMAND_FB_UPLOAD_CANCEL:
                     try 
                     {
                         m_fbClient.CancelAsync();
@@ -633,11 +611,11 @@ namespace PribeLix
                     catch (FacebookApiException ex) 
                     {
                         // If cancelling throws, the main window is closed instead.
-                        this.PostMsg(RALNOLIO_CLOSE, 0, 0);
+                        this.PostMsg(DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
                     }
 
                     break;
-                case RALNOLIO_YT_LOGIN:
+                case DorviTecParam.COMMAND_XMW_YT_LOGIN:
                     this.m_oMainWindow.FB_LINK_BG.Hide();
                     this.m_oMainWindow.YT_LINK_BG.Show();
                     UninitialYoutubeUtil();
@@ -664,10 +642,10 @@ namespace PribeLix
                     m_oMainWindow.XMW_PANEL_VIEW.Controls.Add(m_oYtLoginPage);
                     m_oYtLoginPage.Show();
                     break;
-                case RALNOLIO_YT_LOGIN_BACK:
+                case DorviTecParam.COMMAND_YT_CANCEL_LOGIN:
                     UninitialYoutubeUtil();
                     break;
-                case RALNOLIO_YT_ENTER:
+                case DorviTecParam.COMMAND_YT_SIGNIN_LOGIN:
                     if (m_oYtLoginPage != null)
                     {
                         m_oYtLoginPage.GetLoginInfo(ref m_strYoutubeEmail, ref m_strYoutubePw);
@@ -729,7 +707,7 @@ namespace PribeLix
 
                         // The info page is opened only after the login and the registry writes
                         // have succeeded.
-                        PostMsg(RALNOLIO_YT_INFO,0,0);
+                        PostMsg(DorviTecParam.COMMAND_YT_SHOW_INFO,0,0);
 
                     }
                     catch
@@ -742,7 +720,7 @@ namespace PribeLix
                     }
                     Cursor.Current = Cursors.Default;
                     break;
-                case RALNOLIO_YT_INFO:
+                case DorviTecParam.COMMAND_YT_SHOW_INFO:
                     m_oYtInfoPage = new XYTUploadInfoPage(this, m_strYoutubeEmail);
                     m_oYtInfoPage.TopLevel = false;
                     m_oYtInfoPage.Dock = DockStyle.Fill;
@@ -759,7 +737,7 @@ namespace PribeLix
                     }
                     m_listYtVideoUpload.Clear();
                     break;
-                case RALNOLIO_YT_COPYRIGHT:
+                case DorviTecParam.COMMAND_YT_SHOW_COPY_RIGHT:
                     m_oYtCopyRightPage = new XYTCopyRightPage(this);
                     m_oYtCopyRightPage.TopLevel = false;
                     m_oYtCopyRightPage.Dock = DockStyle.Fill;
@@ -768,11 +746,11 @@ namespace PribeLix
                     m_oYtCopyRightPage.Show();
 
                     break;
-                case RALNOLIO_YT_UPLOAD:
+                case DorviTecParam.COMMAND_YT_UPLOAD_FILES:
                     if (m_oMainWindow != null)
                     {
                         SetOnlyCloseXMW(true);
-                        PostMessage(this.Handle.ToInt32(), RALNOLIO_CLOSE, 0, 0);
+                        PostMessage(this.Handle.ToInt32(), DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
                     }
                     // The state dialog is created once, sized by the queue length before the first
                     // file is removed.
@@ -789,7 +767,7 @@ namespace PribeLix
                     // Optionally set AsyncOperationProgress.
                     // Note this is required for the OnProgress callback method to work.
                     m_YouTubeResumeUploader.AsyncOperationProgress += OnProgress;
-                    // Nothing starts without an authenticator from a successful RALNOLIO_YT_ENTER
+                    // Nothing starts without an authenticator from a successful COMMAND_YT_SIGNIN_LOGIN
                     // and at least one queued element.
                     if (m_listYtVideoUpload.Count() > 0 && m_YouTubeAuthenticator != null)
                     {
@@ -820,7 +798,7 @@ namespace PribeLix
                                 + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Year.ToString()
                                 + oFileInfo.Extension;
                             System.IO.File.Copy(element.m_strFilePath, strTempPath);
-                            // Each temporary copy is recorded so that a full close (RALNOLIO_CLOSE
+                            // Each temporary copy is recorded so that a full close (COMMAND_XMW_CLOSE
                             // with m_bOnlyCloseXMW false) can delete it.
                             m_ListYtUploadFilesPath.Add(strTempPath);
                             newVideo.YouTubeEntry.MediaSource = new MediaFileSource(strTempPath, mimeType);
@@ -843,13 +821,13 @@ namespace PribeLix
                         }
                         catch (Exception ex)
                         {
-                            this.PostMsg(RALNOLIO_YT_UPLOAD_CANCEL,0,0);
+                            this.PostMsg(DorviTecParam.COMMAND_YT_UPLOAD_CANCEL,0,0);
                         }
                         
 
                     }
                     break;
-                case RALNOLIO_YT_UPLOAD_CANCEL:
+                case DorviTecParam.COMMAND_YT_UPLOAD_CANCEL:
                     if (m_YouTubeResumeUploader != null && m_listUploadState.Count() > 0)
                     {
                         try
@@ -861,7 +839,7 @@ namespace PribeLix
                         }
                         catch (Exception ex) 
                         {
-                            PostMessage(this.Handle.ToInt32(), RALNOLIO_CLOSE, 0, 0);
+                            PostMessage(this.Handle.ToInt32(), DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
                         }
                     }
                     break;

@@ -227,7 +227,7 @@ namespace PribeLix
 
         private void YT_INFO_BTN_CANCEL_Click(object sender, EventArgs e)
         {
-            m_oXMain.PostMsg(1128, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
         }
 
         private void YT_INFO_BTN_NEXT_Click(object sender, EventArgs e)
@@ -241,7 +241,7 @@ namespace PribeLix
 	            }
                 // The message is posted only after every element has been handed to m_oXMain, in
                 // list order.
-                m_oXMain.PostMsg(1137, 0, 0);
+                m_oXMain.PostMsg(DorviTecParam.COMMAND_YT_SHOW_COPY_RIGHT, 0, 0);
             }
         }
 
@@ -256,9 +256,9 @@ namespace PribeLix
 
         private void YT_INFO_STATIC_LOGOUT_Click(object sender, EventArgs e)
         {
-            // The YouTube utility is shut down before message 1125 is posted.
+            // The YouTube utility is shut down before COMMAND_XMW_YT_LOGIN is posted.
             m_oXMain.UninitialYoutubeUtil();
-            m_oXMain.PostMsg(1125, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_XMW_YT_LOGIN, 0, 0);
         }
 
         private void YT_INFO_STATIC_LOGOUT_MouseLeave(object sender, EventArgs e)
