@@ -430,14 +430,14 @@ namespace PribeLix
                         }
                     }
                     
-                    var parameters1 = new Dictionary<string, object>();
+                    var reloginParameters = new Dictionary<string, object>();
                     // With "token" the access token comes back in the redirect URL.
                     // WM_FB_LOGIN_NAVIGATED then reads it with FacebookOAuthResult.TryParse.
-                    parameters1["response_type"] = "token";
-                    parameters1["display"] = "popup";
-                    var scope = new[] {"user_about_me", "publish_stream" };
-                    var loginUrl1 = FacebookOAuthClient.GetLoginUrl(FB_API_KEY, null, scope, parameters1);
-                    m_oFbLoginPage.ShowFbLoginPage(loginUrl1);
+                    reloginParameters["response_type"] = "token";
+                    reloginParameters["display"] = "popup";
+                    var reloginScope = new[] {"user_about_me", "publish_stream" };
+                    var reloginUrl = FacebookOAuthClient.GetLoginUrl(FB_API_KEY, null, reloginScope, reloginParameters);
+                    m_oFbLoginPage.ShowFbLoginPage(reloginUrl);
 
                     break;
                 case DorviTecParam.COMMAND_XMW_FB_LOGIN:
@@ -458,8 +458,8 @@ namespace PribeLix
                     parameters["response_type"] = "token";
                     parameters["display"] = "popup";
 
-                    var scopef = new[] { "user_about_me", "publish_stream" };
-                    var loginUrl = FacebookOAuthClient.GetLoginUrl(FB_API_KEY, null, scopef, parameters);
+                    var scope = new[] { "user_about_me", "publish_stream" };
+                    var loginUrl = FacebookOAuthClient.GetLoginUrl(FB_API_KEY, null, scope, parameters);
                     m_oFbLoginPage.ShowFbLoginPage(loginUrl);
                     break;
                 case DorviTecParam.WM_FB_LOGIN_NAVIGATED:
@@ -542,8 +542,7 @@ namespace PribeLix
                         PostMessage(this.Handle.ToInt32(), DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
                         // The file count is read before the first element is removed, so the
                         // dialog sees the full batch size.
-                        int num = m_listFbVideoUpload.Count();
-                        m_oFbUploadStateDialog = new XFBUploadStateDialog(this, num);
+                        m_oFbUploadStateDialog = new XFBUploadStateDialog(this, m_listFbVideoUpload.Count());
                         m_oFbUploadStateDialog.Show();
                     }
                     if (m_oFbUploadStateDialog != null)
@@ -585,10 +584,10 @@ namespace PribeLix
                 case DorviTecParam.COMMAND_FB_LOAD_PIC_ME:
                     try
                     {
-                        IDictionary<string, object> result3 = (IDictionary<string, object>)m_fbClient.Get("/me");
-                        var pictureUrl = string.Format("https://graph.facebook.com/{0}/picture?type={1}", (string)result3["id"], "square");
+                        IDictionary<string, object> me = (IDictionary<string, object>)m_fbClient.Get("/me");
+                        var pictureUrl = string.Format("https://graph.facebook.com/{0}/picture?type={1}", (string)me["id"], "square");
 
-                        m_oFbUploadInfoPage.SetAboutMe(pictureUrl, (string)result3["name"]);
+                        m_oFbUploadInfoPage.SetAboutMe(pictureUrl, (string)me["name"]);
                     }
                     catch (FacebookApiException ex)
                     {
@@ -673,13 +672,12 @@ namespace PribeLix
                         // The account name is the path segment after "users" in the activity feed
                         // URL. For ".../api/users/abc/events" it is "abc". It stays null if no
                         // such segment exists.
-                        string strTmp = feed.AtomFeed.Feed;
-                        String[] words = strTmp.Split('/');
-                        for (int cSize = 1; cSize < words.Length; cSize++)
+                        String[] words = feed.AtomFeed.Feed.Split('/');
+                        for (int i = 1; i < words.Length; i++)
                         {
-                            if (words[cSize - 1].Equals("users"))
+                            if (words[i - 1].Equals("users"))
                             {
-                                m_strAccount = words[cSize];
+                                m_strAccount = words[i];
                                 break;
                             }
                         }
