@@ -128,8 +128,7 @@ namespace ObmeZo
         {
             try
             {
-                double dWMCVersion = WMCVersion;
-                if (dWMCVersion <= 5)
+                if (WMCVersion <= 5)
                 {
                     session.BackPage();
                     session.BackPage();

@@ -47,7 +47,7 @@ namespace ObmeZo
             {
                 ZenneLia dorvitec = new ZenneLia();
                 dorvitec.init();
-                string strNowDeviceFriendlyName = dorvitec.getFriendlyName();
+                dorvitec.getFriendlyName();
 
             }
             catch (Exception error)
@@ -122,7 +122,7 @@ namespace ObmeZo
                         // rate 2 seeks to 30 hours.
                         if (host.MediaCenterEnvironment.MediaExperience != null && host.MediaCenterEnvironment.MediaExperience.MediaMetadata == null)
                         {
-                            if (host.MediaCenterEnvironment.MediaExperience.Transport.PlayRate == (double)2.0f)
+                            if (host.MediaCenterEnvironment.MediaExperience.Transport.PlayRate == 2.0f)
                             {
                                 host.MediaCenterEnvironment.MediaExperience.Transport.Position = new TimeSpan(30, 0, 0);
                             }
@@ -138,8 +138,7 @@ namespace ObmeZo
                             // value that does not parse gives 0, because TryParse resets its out
                             // argument.
                             int dwSourceID = 3;
-                            RegistryKey registryKey = Registry.CurrentUser;
-                            registryKey = registryKey.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Media Center\Settings\VideoSettings");
+                            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Media Center\Settings\VideoSettings");
                             if (registryKey != null)
                             {
                                 Object objtvChannel = registryKey.GetValue("_tvChannel");
@@ -173,8 +172,7 @@ namespace ObmeZo
         {
             try
             {
-                double dWMCVersion = WMCVersion;
-                if (dWMCVersion <= 5)
+                if (WMCVersion <= 5)
                 {
                     for (int i = 0; i < 5; i++)
                     {

@@ -94,8 +94,7 @@ namespace ObmeZo
         {
             get
             {
-                string strVersion = "V" + DorteRo.SystemTool.ProgramInformation.GetVersion();
-                return strVersion;
+                return "V" + DorteRo.SystemTool.ProgramInformation.GetVersion();
             }
         }
 
@@ -107,7 +106,7 @@ namespace ObmeZo
                 {
                     int width, height;
                     ZenneLia.GetWindowSize(out width, out height);
-                    double result = ((double)width / (double)height);
+                    double result = (double)width / height;
                     // Exact 16:10 sizes such as 1920x1200 give 1.6 and 0.152. Wider sizes such as
                     // 16:9 (1.777...) give 0.17, and narrower ones such as 4:3 give 0.07. A zero
                     // height gives NaN or infinity, not an exception: NaN falls through to 0.07

@@ -136,8 +136,7 @@ namespace ObmeZo
                 ProcessException(hr);
             }
             // A zero pointer yields null.
-            string strFriendlyName = Marshal.PtrToStringUni(intPtrFriendlyName);
-            return strFriendlyName;
+            return Marshal.PtrToStringUni(intPtrFriendlyName);
         }
 
         public long getRoutePin(int lOutputPin)

@@ -11,11 +11,8 @@ namespace DorteRo.SystemTool
         /// </summary>
         public static string GetVersion()
         {
-            String strProductVrsn = null;
-            System.Reflection.Assembly assm = System.Reflection.Assembly.GetExecutingAssembly();
-            FileVersionInfo ApVrsnInfo = FileVersionInfo.GetVersionInfo(assm.Location);
-            strProductVrsn = ApVrsnInfo.FileVersion;
-            return strProductVrsn;
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
+            return FileVersionInfo.GetVersionInfo(assembly.Location).FileVersion;
         }
 
         /// <summary>
@@ -23,11 +20,7 @@ namespace DorteRo.SystemTool
         /// </summary>
         public static string GetVersion(string filePath)
         {
-            String strProductVrsn = null;
-
-            FileVersionInfo ApVrsnInfo = FileVersionInfo.GetVersionInfo(filePath);
-            strProductVrsn = ApVrsnInfo.FileVersion;
-            return strProductVrsn;
+            return FileVersionInfo.GetVersionInfo(filePath).FileVersion;
         }
     }
 }
