@@ -98,8 +98,6 @@ namespace StopEhrecvr
                 {
                     if ( p.Start ())
                     {
-                        int     id = p.Id;
-
                         // 0 means wait with no time limit.
                         if ( milliseconds == 0 )
                         {
@@ -132,7 +130,7 @@ namespace StopEhrecvr
 
                         // A single read returns at most 4048 characters, and only those are
                         // returned.
-                        j = p.StandardOutput.Read ( cs, 0, (int)cs.Length );
+                        j = p.StandardOutput.Read ( cs, 0, cs.Length );
 
                         if ( j > 0 )
                         {
