@@ -73,19 +73,19 @@ namespace ObmeZo
                         iValue = 0;
                         switch (i)
                         {
-                            case 0:
+                            case (int)VideoColorDef.VIDEO_COLOR_BRIGHT:
                                 iValue = int.Parse(RegistryAdapter.Read(RegistryAdapter.CurrentUser, strDataPath, "Bri"));
                                 break;
-                            case 1:
+                            case (int)VideoColorDef.VIDEO_COLOR_CONTRAST:
                                 iValue = int.Parse(RegistryAdapter.Read(RegistryAdapter.CurrentUser, strDataPath, "Con"));
                                 break;
-                            case 2:
+                            case (int)VideoColorDef.VIDEO_COLOR_Hue:
                                 iValue = int.Parse(RegistryAdapter.Read(RegistryAdapter.CurrentUser, strDataPath, "Hue"));
                                 break;
-                            case 3:
+                            case (int)VideoColorDef.VIDEO_COLOR_SATURATION:
                                 iValue = int.Parse(RegistryAdapter.Read(RegistryAdapter.CurrentUser, strDataPath, "Sat"));
                                 break;
-                            case 4:
+                            case (int)VideoColorDef.VIDEO_COLOR_SHARPNESS:
                                 iValue = int.Parse(RegistryAdapter.Read(RegistryAdapter.CurrentUser, strDataPath, "Sha"));
                                 break;
                         }
