@@ -136,9 +136,9 @@ namespace PribeLix
             // With no files, Next does nothing and the page stays open.
             if (m_listFiles.Count() > 0) 
             {
-                foreach( XFbUploadElement i in m_listFiles)
+                foreach( XFbUploadElement element in m_listFiles)
                 {
-                    m_oXMain.SetFbUploadElement(i);
+                    m_oXMain.SetFbUploadElement(element);
                 }
                 m_oXMain.PostMsg(DorviTecParam.COMMAND_FB_SHOW_COPY_RIGHT, 0, 0);
                 this.Hide();

@@ -110,7 +110,7 @@ namespace PribeLix
                         {
                             // New elements start blank with category and privacy at index 0,
                             // matching the combo defaults set in the constructor.
-                            XYTUploadElement element = new XYTUploadElement(strFilepath, ""/*Title*/, ""/*Description*/, ""/*Tags*/, 0/*Category*/, 0/*Privacy*/);
+                            XYTUploadElement element = new XYTUploadElement(strFilepath, ""/*Title*/, ""/*Tags*/, ""/*Description*/, 0/*Category*/, 0/*Privacy*/);
                             m_listFiles.Add(element);
                             YT_INFO_LISTBOX_FILES.Items.Add(System.IO.Path.GetFileName(openFileDlg.FileNames[i]));
                         }
