@@ -11,8 +11,7 @@ namespace DorteRo.SystemTool
         /// </summary>
         public static string GetVersion()
         {
-            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
-            return FileVersionInfo.GetVersionInfo(assembly.Location).FileVersion;
+            return GetVersion(System.Reflection.Assembly.GetExecutingAssembly().Location);
         }
 
         /// <summary>
