@@ -6,13 +6,6 @@ namespace PribeLix
 {
     public class XFbCopyRightPage : Form
     {
-        /// <summary>
-        /// COMMAND_FB_SHOW_COPY_RIGHT, which opens this page, is not posted by it.
-        /// </summary>
-        private const int WM_FB_COPYRIGHT_CANCEL = DorviTecParam.COMMAND_XMW_CLOSE;
-        private const int WM_FB_COPYRIGHT_PREVIOUS = DorviTecParam.COMMAND_FB_SHOW_INFO;
-        private const int WM_FB_COPYRIGHT_UPLOAD = DorviTecParam.COMMAND_FB_UPLOAD_FILES;
-
         private System.ComponentModel.IContainer components = null;
         private Button FB_COPY_BTN_UPLOAD;
         private Button FB_COPY_BTN_PREVIES;
@@ -176,7 +169,7 @@ namespace PribeLix
         /// </summary>
         private void FB_COPY_BTN_PREVIES_Click(object sender, EventArgs e)
         {
-            m_oXMain.PostMsg(WM_FB_COPYRIGHT_PREVIOUS, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_FB_SHOW_INFO, 0, 0);
             Hide();
             Close();
         }
@@ -199,12 +192,12 @@ namespace PribeLix
 
         private void FB_COPY_BTN_CANCEL_Click(object sender, EventArgs e)
         {
-            m_oXMain.PostMsg(WM_FB_COPYRIGHT_CANCEL, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_XMW_CLOSE, 0, 0);
         }
 
         private void FB_COPY_BTN_UPLOAD_Click(object sender, EventArgs e)
         {
-            m_oXMain.PostMsg(WM_FB_COPYRIGHT_UPLOAD, 0, 0);
+            m_oXMain.PostMsg(DorviTecParam.COMMAND_FB_UPLOAD_FILES, 0, 0);
         }
     }
 }
